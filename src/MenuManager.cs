@@ -1,0 +1,10 @@
+using UnityEngine;
+
+public class MenuManager : MonoBehaviour {
+	public GameResetter gameResetter;
+
+	public void StartGame (GameEngineMenu menu) {
+		menu.gameObject.SetActive(false);
+		gameResetter.ResetGame();
+	}
+}

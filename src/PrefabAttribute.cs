@@ -1,0 +1,3 @@
+public class PrefabAttribute (string name) : System.Attribute {
+	public string name = name;
+}

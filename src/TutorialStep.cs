@@ -1,0 +1,1 @@
+public enum TutorialStep { None, Jump, Flip, HoldCamera }
