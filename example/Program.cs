@@ -52,7 +52,7 @@ public static class Program {
 	static void Main () {
 		BuildScene();
 		for (int i = 0; i < 50; i++) Frame();
-		WriteLine($"demo: camera x {CameraX}, master x {runnerMaster.transform.position.x}");
+		WriteLine($"demo: camera x {CameraX}");
 		music.PlayMusic();
 		Write($"music: {music.IsPlaying()}, ");
 		music.StopMusic();
@@ -60,7 +60,7 @@ public static class Program {
 		resetter.ResetGame();
 		menu.OnMenuShow();
 		WriteLine($"tutorial: tint {menu.GetComponent<SpriteRenderer>().color}");
-		foreach (TutorialStep step in new[] { TutorialStep.Jump, TutorialStep.None, TutorialStep.Flip, TutorialStep.HoldCamera }) {
+		foreach (TutorialStep step in new[] { TutorialStep.Jump, TutorialStep.Flip, TutorialStep.HoldCamera, TutorialStep.None }) {
 			Step(step);
 			WriteLine($" {step}: {ItemsShown}, camera x {CameraX}");
 		}

@@ -20,8 +20,8 @@ public class MenuTutorial : GameEngineMenu {
     }
 
     /// <summary>
-    /// Items are only switched on here, never off; the default branch is what clears them once the
-    /// step leaves the known states.
+    /// Each step switches off the items of the step before; the default branch clears them all once
+    /// the step leaves the known states.
     /// </summary>
     public override void Update() {
         switch (gameResetter.tutorialStep) {
@@ -29,9 +29,11 @@ public class MenuTutorial : GameEngineMenu {
                 ActivateJumpTutorial(true);
                 break;
             case TutorialStep.Flip:
+                ActivateJumpTutorial(false);
                 ActivateFlipTutorial(true);
                 break;
             case TutorialStep.HoldCamera:
+                ActivateFlipTutorial(false);
                 playButton.SetActive(true);
                 break;
             default:

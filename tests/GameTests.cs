@@ -16,7 +16,7 @@ public class GameTests {
 		Step(TutorialStep.Jump);
 		Step(TutorialStep.Flip);
 		Step(TutorialStep.HoldCamera);
-		Assert.Equal("hints True True, play True", ItemsShown);
+		Assert.Equal("hints False False, play True", ItemsShown);
 		Step(TutorialStep.None);
 		Assert.Equal("hints False False, play False", ItemsShown);
 	}
