@@ -84,7 +84,7 @@ public class PlayerCamera : MonoBehaviour {
 	/// world units.
 	/// </summary>
 	void CalculateBounds() {
-		float screenRatio = (float)Screen.width/(float)Screen.height;
+		float screenRatio = (float)Screen.width/Screen.height;
 	    float camHeight = Camera.main.orthographicSize * 2;
     	bounds = new Bounds(                                                              
         	GetComponent<Camera>().transform.position,
